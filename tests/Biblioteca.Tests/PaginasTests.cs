@@ -6,7 +6,7 @@ namespace _2__Obligatorio_AP2_Biblioteca.Tests
     public class PaginasTests
     {
         private static readonly string[] Paginas = { "Default.aspx", "About.aspx", "ABMEstudiantes.aspx", "ABMProfesores.aspx",
-            "ABMLibros.aspx", "ABMRevistas.aspx", "ABMVideos.aspx", "Account/Login.aspx", "Account/ChangePassword.aspx" };
+            "ABMLibros.aspx", "ABMRevistas.aspx", "ABMVideos.aspx", "Account/Login.aspx", "Account/Register.aspx", "Account/ChangePassword.aspx" };
 
         [Fact]
         public void LaPortadaAbreYSuMenuEnlazaCadaPagina()
