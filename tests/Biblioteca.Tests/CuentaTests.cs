@@ -71,7 +71,7 @@ namespace _2__Obligatorio_AP2_Biblioteca.Tests
         {
             var anonimo = new Navegador();
             anonimo.Get("/Account/ChangePassword.aspx");
-            Assert.StartsWith("/Account/Login.aspx?ReturnUrl=", anonimo.Destino.Replace("http://127.0.0.1:8181", ""));
+            Assert.StartsWith("/Account/Login.aspx?ReturnUrl=", anonimo.Destino.Replace(Sitio.Raiz, ""));
 
             var navegador = Registrar("dora", "vieja1", "/");
             navegador.Get("/Account/ChangePassword.aspx");

@@ -17,7 +17,8 @@ namespace _2__Obligatorio_AP2_Biblioteca.Tests
     /// </summary>
     public class Sitio : IDisposable
     {
-        public const string Raiz = "http://127.0.0.1:8181";
+        private const string Puerto = "8181";
+        public const string Raiz = "http://127.0.0.1:" + Puerto;
         private readonly Process _proceso;
 
         public Sitio()
@@ -28,7 +29,7 @@ namespace _2__Obligatorio_AP2_Biblioteca.Tests
                 carpeta = Path.GetDirectoryName(carpeta);
             }
             var inicio = new ProcessStartInfo("bash", "start.sh") { WorkingDirectory = carpeta, UseShellExecute = false };
-            inicio.EnvironmentVariables["PORT"] = "8181";
+            inicio.EnvironmentVariables["PORT"] = Puerto;
             _proceso = Process.Start(inicio);
             for (int intento = 0; intento < 240; intento++)
             {
