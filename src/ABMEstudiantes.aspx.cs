@@ -83,17 +83,15 @@ namespace _2__Obligatorio_AP2_Biblioteca
 
         /// <summary>
         /// Only the id is checked for emptiness. Name, surname, age and class are overwritten with
-        /// whatever the text boxes hold. Age and class must parse as short.
+        /// whatever the text boxes hold. Age and class must parse as short, or it asks for the data.
         /// </summary>
         protected void btnModificar_Click(object sender, EventArgs e)
         {
-            if ( TxtId.Text != "")
+            if ( TxtId.Text != "" && short.TryParse(TxtEdad.Text, out short edad) && short.TryParse(TxtClase.Text, out short clase))
             {
                 short Id = short.Parse(TxtId.Text);
                 string nombre = TxtNombre.Text;
                 string apellido = TxtApellido.Text;
-                short edad = short.Parse(TxtEdad.Text);
-                short clase = short.Parse(TxtClase.Text);
                 
                 
                 Biblioteca oBiblioteca = new Biblioteca();

@@ -93,12 +93,11 @@ namespace _2__Obligatorio_AP2_Biblioteca
         }
 
         /// <summary>
-        /// Only the id is required, but an empty or non-numeric copies field makes short.Parse
-        /// throw.
+        /// Needs an id and a numeric copies value; without them it asks for the data.
         /// </summary>
         protected void btnModificar_Click(object sender, EventArgs e)
         {
-            if (TxtId.Text == "")
+            if (TxtId.Text == "" || !short.TryParse(TxtCopias.Text, out short Copias))
             {
                 lblMensaje.Text = " Ingrese dato a modificar ";
             }
@@ -108,7 +107,6 @@ namespace _2__Obligatorio_AP2_Biblioteca
                 string Titulo = TxtTitulo.Text;
                 string Autor = TxtAutor.Text;
                 string Editorial = TxtEditorial.Text;
-                short Copias = short.Parse(TxtCopias.Text);
 
                 Biblioteca biblioteca = new Biblioteca();
                 PLibro Libro = new PLibro(Id, Titulo, Autor, Editorial, Copias);

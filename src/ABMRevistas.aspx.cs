@@ -109,12 +109,11 @@ namespace _2__Obligatorio_AP2_Biblioteca
         }
 
         /// <summary>
-        /// Edit requires only an id, but the copies and year are still parsed, so leaving either
-        /// empty throws a FormatException.
+        /// Edit requires an id and numeric copies and year; without them it asks for the data.
         /// </summary>
         protected void btnModificar_Click(object sender, EventArgs e)
         {
-            if (TxtId.Text == "")
+            if (TxtId.Text == "" || !short.TryParse(TxtCopias.Text, out short Copias) || !short.TryParse(TxtAño.Text, out short Año))
             {
                 lblMensaje.Text = " Ingrese dato a modificar ";
             }
@@ -122,9 +121,7 @@ namespace _2__Obligatorio_AP2_Biblioteca
             {
                 short Id = short.Parse(TxtId.Text);
                 string Titulo = TxtTitulo.Text;
-                short Copias = short.Parse(TxtCopias.Text);
                 string Genero = TxtGenero.Text;
-                short Año = short.Parse(TxtAño.Text);
 
                 Biblioteca biblioteca = new Biblioteca();
                 PRevista Revista = new PRevista(Id, Titulo, Copias, Genero, Año);

@@ -98,11 +98,11 @@ namespace _2__Obligatorio_AP2_Biblioteca
         }
 
         /// <summary>
-        /// Needs an id and a numeric copies value. An empty copies field makes short.Parse throw.
+        /// Needs an id and a numeric copies value; without them it asks for the data.
         /// </summary>
         protected void btnModificar_Click(object sender, EventArgs e)
         {
-            if (TxtId.Text == "")
+            if (TxtId.Text == "" || !short.TryParse(TxtCopias.Text, out short Copias))
             {
                 lblMensaje.Text = " Ingrese dato a modificar ";
             }
@@ -110,7 +110,6 @@ namespace _2__Obligatorio_AP2_Biblioteca
             {
                 short Id = short.Parse(TxtId.Text);
                 string Titulo = TxtTitulo.Text;
-                short Copias = short.Parse(TxtCopias.Text);
                 string Productor = TxtProductor.Text;
 
                 Biblioteca biblioteca = new Biblioteca();

@@ -7,7 +7,7 @@ namespace _2__Obligatorio_AP2_Biblioteca.Tests
 {
     /// <summary>
     /// Each ABM page through postbacks: Alta of two items, Modificar of the first, Baja of the second,
-    /// and Baja with an empty id.
+    /// Baja with an empty id, and Modificar with only the id.
     /// </summary>
     [Collection("Sitio")]
     public class ABMTests
@@ -78,6 +78,10 @@ namespace _2__Obligatorio_AP2_Biblioteca.Tests
 
             Enviar(navegador, "btnBaja", "", campos, new string[campos.Length]);
             Assert.Equal("Ingrese un id", Mensaje(navegador));
+
+            // Only teachers have no number besides the id; the other pages ask for the data.
+            Enviar(navegador, "btnModificar", "1", campos, new string[campos.Length]);
+            Assert.Equal(pagina == "ABMProfesores" ? modificacion : " Ingrese dato a modificar ", Mensaje(navegador));
         }
 
         private static void Enviar(Navegador navegador, string boton, string id, string[] campos, string[] valores)
