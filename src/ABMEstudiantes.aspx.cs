@@ -95,7 +95,6 @@ namespace _2__Obligatorio_AP2_Biblioteca
                 
                 
                 Biblioteca oBiblioteca = new Biblioteca();
-                pEstudiante estudianteModificado = new pEstudiante(Id, nombre, apellido, edad, clase);
 
                 // The update goes through ModificarEstudiante, which edits the stored object in
                 // place.

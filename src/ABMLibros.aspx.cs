@@ -109,7 +109,6 @@ namespace _2__Obligatorio_AP2_Biblioteca
                 string Editorial = TxtEditorial.Text;
 
                 Biblioteca biblioteca = new Biblioteca();
-                PLibro Libro = new PLibro(Id, Titulo, Autor, Editorial, Copias);
 
                 if (biblioteca.ModificarLibro(Id, Titulo, Autor, Editorial, Copias))
                 {

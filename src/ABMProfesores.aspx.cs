@@ -107,7 +107,6 @@ namespace _2__Obligatorio_AP2_Biblioteca
                 string Ciudad = TxtCiudad.Text;
 
                 Biblioteca biblioteca = new Biblioteca();
-                pProfesor Profesor = new pProfesor(Id, Nombre, Apellido, Ciudad);
 
                 if (biblioteca.ModificarProfesor(Id, Nombre, Apellido, Ciudad))
                 {

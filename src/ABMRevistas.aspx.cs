@@ -124,7 +124,6 @@ namespace _2__Obligatorio_AP2_Biblioteca
                 string Genero = TxtGenero.Text;
 
                 Biblioteca biblioteca = new Biblioteca();
-                PRevista Revista = new PRevista(Id, Titulo, Copias, Genero, Año);
 
                 // All fields, including empty ones, are passed to ModificarRevista together with
                 // the id.

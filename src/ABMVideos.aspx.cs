@@ -113,7 +113,6 @@ namespace _2__Obligatorio_AP2_Biblioteca
                 string Productor = TxtProductor.Text;
 
                 Biblioteca biblioteca = new Biblioteca();
-                PVideo Video = new PVideo(Id, Titulo, Copias, Productor);
 
                 if (biblioteca.ModificarVideo(Id, Titulo, Copias, Productor))
                 {
