@@ -35,7 +35,7 @@ namespace _2__Obligatorio_AP2_Biblioteca
         }
         protected void btnAlta_Click(object sender, EventArgs e)
         {
-            if ((Datos()))
+            if (Datos())
             {
                 // Parsing throws on an id that is not a number or that falls outside the short
                 // range.

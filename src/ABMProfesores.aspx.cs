@@ -33,7 +33,7 @@ namespace _2__Obligatorio_AP2_Biblioteca
 
         protected void btnAlta_Click(object sender, EventArgs e)
         {
-            if ((Datos()))
+            if (Datos())
             {
                 // short.Parse throws on a non-numeric id or one outside the short range.
                 short Id = short.Parse(TxtId.Text);

@@ -37,7 +37,7 @@ namespace _2__Obligatorio_AP2_Biblioteca
             
                 // Add requires all five fields to be non-empty. If any is empty, nothing happens
                 // and no message is shown.
-                if ((Datos()))
+                if (Datos())
                 {
                     // short.Parse throws on non-numeric text or on values outside -32768..32767,
                     // for example "40000".

@@ -29,7 +29,7 @@ namespace _2__Obligatorio_AP2_Biblioteca
 
         protected void btnAlta_Click(object sender, EventArgs e)
         {
-            if ((Datos()))
+            if (Datos())
             {
                 // Non-numeric or out-of-range ids throw here, because Datos only checks for empty
                 // text.
