@@ -54,9 +54,9 @@ namespace _2__Obligatorio_AP2_Biblioteca
                         short Copias = short.Parse(TxtCopias.Text);
                         string Genero = TxtGenero.Text;
                         short Año = short.Parse(TxtAño.Text);
-                        PRevista Libro = new PRevista(Id, Titulo, Copias, Genero, Año);
+                        PRevista Revista = new PRevista(Id, Titulo, Copias, Genero, Año);
 
-                        if (biblioteca.AltaRevista(Libro))
+                        if (biblioteca.AltaRevista(Revista))
                         {
                             lblMensaje.Text = " Ingresado con Exito ";
                             Limpiar();

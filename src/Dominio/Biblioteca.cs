@@ -433,12 +433,12 @@ namespace _2__Obligatorio_AP2_Biblioteca.Dominio
         }
 
 
-        public bool AltaLibro(PLibro PLibro)
+        public bool AltaLibro(PLibro pLibro)
         {
-            PLibro libro = BuscarLibro(PLibro.Id);
+            PLibro libro = BuscarLibro(pLibro.Id);
             if (libro == null)
             {
-                _listLibros.Add(PLibro);
+                _listLibros.Add(pLibro);
                 return true;
 
             }
