@@ -37,8 +37,7 @@ namespace _2__Obligatorio_AP2_Biblioteca.Dominio
         {
             for (short i = 0; i < _listalibros.Count; i++)
             {
-                short aux = _listalibros[i].Id;
-                if (aux.Equals(pId))
+                if (_listalibros[i].Id == pId)
                     return _listalibros[i];
             }
             return null;
@@ -83,8 +82,7 @@ namespace _2__Obligatorio_AP2_Biblioteca.Dominio
         {
             for (short i = 0; i < _listavideos.Count; i++)
             {
-                short aux = _listavideos[i].Id;
-                if (aux.Equals(pId))
+                if (_listavideos[i].Id == pId)
                     return _listavideos[i];
             }
             return null;
@@ -124,8 +122,7 @@ namespace _2__Obligatorio_AP2_Biblioteca.Dominio
         {
             for (short i = 0; i < _listarevistas.Count; i++)
             {
-                short aux = _listarevistas[i].Id;
-                if (aux.Equals(pId))
+                if (_listarevistas[i].Id == pId)
                     return _listarevistas[i];
             }
             return null;
