@@ -578,6 +578,6 @@ namespace _2__Obligatorio_AP2_Biblioteca.Dominio
             
             return lPrestamo;
         }
+        #endregion
     }
-#endregion
 }
